@@ -451,14 +451,17 @@ namespace Garmelin.LeetGen
         }
 
         /// <summary>
-        /// Throws when no language is selected, for example after the stored setting matched no
-        /// entry.
+        /// Keeps the stored language when none is selected, for example after the stored setting
+        /// matched no entry.
         /// </summary>
         private void Mainform_FormClosing(object sender, FormClosingEventArgs e)
         {
             //Save the language
-            Properties.Settings.Default.activeLanguage = cbxLanguage.SelectedItem.ToString();
-            Properties.Settings.Default.Save();
+            if (cbxLanguage.SelectedItem != null)
+            {
+                Properties.Settings.Default.activeLanguage = cbxLanguage.SelectedItem.ToString();
+                Properties.Settings.Default.Save();
+            }
         }
 
         private void txtLeet_TextChanged(object sender, EventArgs e)
@@ -513,13 +516,19 @@ namespace Garmelin.LeetGen
         private void btnGenerateClipboard_Click(object sender, EventArgs e)
         {
             Clipboard.Clear();
-            Clipboard.SetText(txtLeetGen.Text);
+            if (txtLeetGen.Text != "")
+            {
+                Clipboard.SetText(txtLeetGen.Text);
+            }
         }
 
         private void btnTranslateClipboard_Click(object sender, EventArgs e)
         {
             Clipboard.Clear();
-            Clipboard.SetText(txtClear.Text);
+            if (txtClear.Text != "")
+            {
+                Clipboard.SetText(txtClear.Text);
+            }
         }
 
         /// <summary>

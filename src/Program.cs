@@ -13,7 +13,7 @@ namespace Garmelin.LeetGen
         static void Main()
         {
             // Any exception from startup or the message loop, including a missing language.dat,
-            // ends the application without further notice.
+            // is shown and ends the application.
             try
             {
                 Application.EnableVisualStyles();
@@ -22,6 +22,7 @@ namespace Garmelin.LeetGen
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "LeetGen", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
             }
         }

@@ -65,9 +65,13 @@ namespace Garmelin.LeetGen.Tests
         {
             using (Mainform form = new Mainform())
             {
-                Find<TextBox>(form, "txtOriginal").Text = "Leet";
                 form.Show();
-                Find<Button>(form, "btnGenerateClipboard").PerformClick();
+                Button btnGenerateClipboard = Find<Button>(form, "btnGenerateClipboard");
+                btnGenerateClipboard.PerformClick();
+                Assert.Equal("", Clipboard.GetText());
+
+                Find<TextBox>(form, "txtOriginal").Text = "Leet";
+                btnGenerateClipboard.PerformClick();
                 Assert.Equal("|_€€7", Clipboard.GetText());
             }
         }
@@ -92,10 +96,14 @@ namespace Garmelin.LeetGen.Tests
         {
             using (Mainform form = new Mainform())
             {
-                Find<TextBox>(form, "txtLeet").Text = "|-|!";
                 form.Show();
                 Find<TabControl>(form, "tabControl1").SelectedIndex = 1;
-                Find<Button>(form, "btnTranslateClipboard").PerformClick();
+                Button btnTranslateClipboard = Find<Button>(form, "btnTranslateClipboard");
+                btnTranslateClipboard.PerformClick();
+                Assert.Equal("", Clipboard.GetText());
+
+                Find<TextBox>(form, "txtLeet").Text = "|-|!";
+                btnTranslateClipboard.PerformClick();
                 Assert.Equal("HI", Clipboard.GetText());
             }
         }
@@ -113,6 +121,25 @@ namespace Garmelin.LeetGen.Tests
                     Assert.Equal("Copy to clipboard", Find<Control>(form, "btnGenerateClipboard").Text);
                     Assert.Equal("Language:", Find<Control>(form, "lblSettingsLanguage").Text);
                 }
+            }
+            finally
+            {
+                ChooseLanguageAndClose("de");
+            }
+        }
+
+        [Fact]
+        public void UnknownStoredLanguageSelectsNoneAndIsKeptOnClose()
+        {
+            try
+            {
+                Properties.Settings.Default.activeLanguage = "fr";
+                Properties.Settings.Default.Save();
+                Mainform form = new Mainform();
+                form.Show();
+                Assert.Null(Find<ComboBox>(form, "cbxLanguage").SelectedItem);
+                form.Close();
+                Assert.Equal("fr", new Properties.Settings().activeLanguage);
             }
             finally
             {
