@@ -32,7 +32,7 @@ namespace Garmelin.LeetGen
         private System.Windows.Forms.Label lblSettingsLanguage;
         private TabPage tpgAbout;
         private GroupBox gbxAbout;
-        private Label label1;
+        private Label lblAboutTitle;
         private PictureBox pbxAbout;
         private Label lblAbout;
         private LinkLabel lilChangelog;
@@ -84,7 +84,7 @@ namespace Garmelin.LeetGen
             this.lilChangelog = new System.Windows.Forms.LinkLabel();
             this.lilReadme = new System.Windows.Forms.LinkLabel();
             this.gbxAbout = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblAboutTitle = new System.Windows.Forms.Label();
             this.pbxAbout = new System.Windows.Forms.PictureBox();
             this.lblAbout = new System.Windows.Forms.Label();
             this.tabControl1.SuspendLayout();
@@ -328,7 +328,7 @@ namespace Garmelin.LeetGen
             // 
             // gbxAbout
             // 
-            this.gbxAbout.Controls.Add(this.label1);
+            this.gbxAbout.Controls.Add(this.lblAboutTitle);
             this.gbxAbout.Controls.Add(this.pbxAbout);
             this.gbxAbout.Controls.Add(this.lblAbout);
             this.gbxAbout.Location = new System.Drawing.Point(48, 56);
@@ -337,15 +337,15 @@ namespace Garmelin.LeetGen
             this.gbxAbout.TabIndex = 2;
             this.gbxAbout.TabStop = false;
             // 
-            // label1
+            // lblAboutTitle
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(66, 56);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(79, 20);
-            this.label1.TabIndex = 4;
-            this.label1.Text = "LeetGen";
+            this.lblAboutTitle.AutoSize = true;
+            this.lblAboutTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAboutTitle.Location = new System.Drawing.Point(66, 56);
+            this.lblAboutTitle.Name = "lblAboutTitle";
+            this.lblAboutTitle.Size = new System.Drawing.Size(79, 20);
+            this.lblAboutTitle.TabIndex = 4;
+            this.lblAboutTitle.Text = "LeetGen";
             // 
             // pbxAbout
             // 
